@@ -795,6 +795,8 @@ public class GameBoard : MonoBehaviour {
 		GameSettings.Current.GameScore = 0;
 		
 		if (CurrentHuman!=null) { CurrentHuman = null;}
+
+		StopGrabAnimation();
 		
 		ShowScore(0);
 		
