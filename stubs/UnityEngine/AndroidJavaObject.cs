@@ -24,6 +24,8 @@ namespace UnityEngine
 
 	public class AndroidJavaClass
 	{
+		private static readonly CultureInfo US = CultureInfo.GetCultureInfo("en-US");
+
 		public AndroidJavaClass(string className)
 		{
 			if (className != "java/util/Locale") {throw new ArgumentException("no Java class " + className);}
@@ -34,13 +36,13 @@ namespace UnityEngine
 			if (methodName != "getDefault") {throw new ArgumentException("java/util/Locale has no method " + methodName);}
 			// As in Java, the POSIX C locale (.NET's invariant culture) is taken for en_US.
 			CultureInfo current = CultureInfo.CurrentCulture;
-			return (T)(object)new AndroidJavaObject(current.Equals(CultureInfo.InvariantCulture) ? CultureInfo.GetCultureInfo("en-US") : current);
+			return (T)(object)new AndroidJavaObject(current.Equals(CultureInfo.InvariantCulture) ? US : current);
 		}
 
 		public T GetStatic<T>(string fieldName)
 		{
 			if (fieldName != "US") {throw new ArgumentException("java/util/Locale has no field " + fieldName);}
-			return (T)(object)new AndroidJavaObject(CultureInfo.GetCultureInfo("en-US"));
+			return (T)(object)new AndroidJavaObject(US);
 		}
 	}
 }
