@@ -28,11 +28,9 @@ public class Human{
 	
 	bool CheckTurnPassiblity()
 		{
-		bool AllowIt = true;
-		
 		bool Result = false;
 			
-		if ((GameSettings.Current.GameOn == AllowIt) &
+		if ((GameSettings.Current.GameOn == true) &
 			(!HumanLocked) &
 			(GameSettings.Current.GamePause == false) &
 			(GameSettings.Current.GameOver == false))
